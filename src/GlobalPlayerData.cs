@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GlobalPlayerData : MonoBehaviour {
+
+	public static GameObject Player1Prefab;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GlobalScripts : MonoBehaviour {
+
+	public static bool checkfail;
+	public static bool checksucccess;
+}
