@@ -1,4 +1,4 @@
-// The start: plays the engine's part for the match scene, which is not written, so Build makes it.
+// The start: builds the match scene, which is not written, and plays it.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -7,6 +7,8 @@ using UnityEngine.UI;
 
 public static class Example
 {
+	static GameObject camera;
+
 	static GameObject Make(string name, bool on = true)
 	{
 		var g = new GameObject(name);
@@ -14,7 +16,7 @@ public static class Example
 		return g;
 	}
 
-	// A prefab is kept out of the scene; its Animator stands for the opponent's AI.
+	// Kept out of the scene; its Animator stands for the AI.
 	static GameObject Prefab(string name)
 	{
 		var g = new GameObject(name);
@@ -57,7 +59,7 @@ public static class Example
 		tutorial.Help_Scree = Make("HelpScreen", false);
 		tutorial.Nxt_Button = Make("Next");
 		tutorial.Nxt_Button2 = Make("Next2", false);
-		var camera = Make("MainCamera");
+		camera = Make("MainCamera");
 		camera.transform.position = new Vector3(-5, 2, -10);
 		camera.AddComponent<RotateAround>().target = player.transform;
 		var follow = camera.AddComponent<CameraFollow>();
@@ -72,7 +74,7 @@ public static class Example
 		ring.AddComponent<Collider>();
 	}
 
-	// Runs one command as the start reads it, then a frame, and tells what is seen.
+	// Runs one command and a frame, and tells what is seen.
 	public static string Command(string line)
 	{
 		var words = (line + "  ").Split(' ');
@@ -88,10 +90,8 @@ public static class Example
 			+ string.Concat(g.GetComponents<Text>().Select(t => "[" + t.text + "]"))
 			+ string.Concat(g.GetComponents<Behaviour>().Where(b => !b.enabled).Select(b => " -" + b.GetType().Name))
 			+ string.Concat(g.GetComponents<Animator>().Where(a => a.bools.ContainsKey("on")).Select(a => " on=" + a.GetBool("on")))))
-			+ " | scene: " + SceneManager.GetActiveScene().name + " | camera: " + Camera.position.ToString("0.#");
+			+ " | scene: " + SceneManager.GetActiveScene().name + " | camera: " + camera.transform.position.ToString("0.#");
 	}
-
-	static Transform Camera => GameObject.all.Find(g => g.name == "MainCamera").transform;
 
 	public static void Main(string[] args)
 	{

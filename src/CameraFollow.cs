@@ -5,7 +5,7 @@ public class CameraFollow : MonoBehaviour {
 	public Transform target;
 	Vector3 offset;
 
-	// Start runs when RotateAround first enables this, so the offset is the one the orbit ended at.
+	// Runs once RotateAround enables this.
 	void Start()
 	{
 		offset = transform.position - target.position;

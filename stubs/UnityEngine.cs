@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: only the members that the scripts of src/ call, and Engine.Frame,
-// which plays the engine's part. Nothing is drawn; scenes are only remembered by name.
+// Stand-in for the Unity engine: only the members that src/ calls, and Engine.Frame, which plays
+// the engine's part. Nothing is drawn; scenes are only remembered by name.
 global using Vector3 = System.Numerics.Vector3;
 using System;
 using System.Collections;
@@ -12,9 +12,8 @@ namespace UnityEngine
 	public class Object
 	{
 		public string name;
-		bool dead;
 
-		public static implicit operator bool(Object o) => o is not null && !o.dead;
+		public static implicit operator bool(Object o) => o is not null;
 
 		public static GameObject Instantiate(GameObject o)
 		{
@@ -24,11 +23,7 @@ namespace UnityEngine
 			return g;
 		}
 
-		public static void Destroy(GameObject o)
-		{
-			o.dead = true;
-			GameObject.all.Remove(o);
-		}
+		public static void Destroy(GameObject o) => GameObject.all.Remove(o);
 	}
 
 	public class GameObject : Object
@@ -57,7 +52,7 @@ namespace UnityEngine
 		public void SendMessage(string method, object value = null)
 		{
 			if (!GetComponents<MonoBehaviour>().Select(b => b.Call(method, value)).ToArray().Contains(true))
-				Debug.Log("SendMessage " + method + " has no receiver on " + name);
+				Debug.Log(name + " has no " + method);
 		}
 	}
 
@@ -76,10 +71,7 @@ namespace UnityEngine
 			position = point + Vector3.Transform(position - point, System.Numerics.Quaternion.CreateFromAxisAngle(Vector3.Normalize(axis), angle * MathF.PI / 180));
 	}
 
-	public class Behaviour : Component
-	{
-		public bool enabled = true;
-	}
+	public class Behaviour : Component { public bool enabled = true; }
 
 	public class MonoBehaviour : Behaviour
 	{
@@ -112,16 +104,9 @@ namespace UnityEngine
 		public bool GetBool(string name) => bools.GetValueOrDefault(name);
 	}
 
-	public class WaitForSeconds
-	{
-		public float seconds;
-		public WaitForSeconds(float seconds) => this.seconds = seconds;
-	}
+	public record WaitForSeconds(float seconds);
 
-	public static class Time
-	{
-		public static float deltaTime;
-	}
+	public static class Time { public static float deltaTime; }
 
 	public static class Debug
 	{
@@ -140,7 +125,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) => ints[key] = value;
 	}
 
-	/// <summary>The engine's part: Awake, Start, Update by name, then the waits that fell due.</summary>
 	public static class Engine
 	{
 		static double time;
@@ -197,8 +181,5 @@ namespace UnityEngine.SceneManagement
 
 namespace UnityEngine.UI
 {
-	public class Text : Behaviour
-	{
-		public string text = "";
-	}
+	public class Text : Behaviour { public string text = ""; }
 }
