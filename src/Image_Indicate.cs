@@ -29,7 +29,7 @@ public class Image_Indicate : MonoBehaviour {
 	}
 
 	public void ImageChange(){
-		if (PlayerPrefs.GetInt ("image") == 0 && check2==true) {
+		if (PlayerPrefs.GetInt ("image") == 0 && check2==true && Count < Images.Length - 1) {
 			Images [Count].SetActive (false);
 			Count++;
 			Images [Count].SetActive (true);

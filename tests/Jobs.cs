@@ -42,6 +42,7 @@ public class Jobs
 		Example.Command("Tutorial HelpScreen_Active");
 		Assert.True(Shown("HelpScreen") && !Shown("Model1 Model2"));
 		Example.Command("Tutorial ImageChange");
+		Example.Command("Tutorial ImageChange");
 		Assert.True(Shown("Image2"));
 		PlayerPrefs.SetInt("image", 1);
 		Start(show: "HelpScreen");
