@@ -31,7 +31,7 @@ public class Opponentspawnpoint_myown1 : MonoBehaviour {
 				id = index;
 				Debug.Log("Hero"+index);
 				
-				Opponent = Instantiate(Robot[index]) as GameObject;
+				Opponent = Instantiate(Robot[index]);
 				
 				Opponent.transform.position = transform.position;
 				
@@ -44,7 +44,7 @@ public class Opponentspawnpoint_myown1 : MonoBehaviour {
 				// The static id outlives this instance, so a rematch reuses the last opponent.
 				index = id;
 				
-				Opponent = Instantiate(Robot[index]) as GameObject;
+				Opponent = Instantiate(Robot[index]);
 				
 				Opponent.transform.position = transform.position;
 				
@@ -66,7 +66,7 @@ public class Opponentspawnpoint_myown1 : MonoBehaviour {
 				
 				Debug.Log("robo");
 				
-				Opponent = Instantiate(Heros[index]) as GameObject;
+				Opponent = Instantiate(Heros[index]);
 				
 				Opponent.transform.position = transform.position;
 				
@@ -81,7 +81,7 @@ public class Opponentspawnpoint_myown1 : MonoBehaviour {
 				
 				index = id;
 				
-				Opponent = Instantiate(Heros[index]) as GameObject;
+				Opponent = Instantiate(Heros[index]);
 				
 				Opponent.transform.position = transform.position;
 				
