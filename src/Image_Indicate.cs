@@ -13,8 +13,8 @@ public class Image_Indicate : MonoBehaviour {
 	public GameObject Help_Scree;
 	public GameObject Nxt_Button;
 	public GameObject Nxt_Button2;
-	private bool check=true;
-	private bool check2=true;
+	private bool stopPending=true;
+	private bool pagingOn=true;
 	void Start()
 	{
 		instance = this;
@@ -29,15 +29,15 @@ public class Image_Indicate : MonoBehaviour {
 	}
 
 	public void ImageChange(){
-		if (PlayerPrefs.GetInt ("image") == 0 && check2==true && Count < Images.Length - 1) {
+		if (PlayerPrefs.GetInt ("image") == 0 && pagingOn==true && Count < Images.Length - 1) {
 			Images [Count].SetActive (false);
 			Count++;
 			Images [Count].SetActive (true);
 			// Only the first time Count reaches 1 do clicks stop, until HelpScreen_Active sets
-			// check2 again.
-			if (Count == 1 && check == true) {
-				check = false;
-				check2 = false;
+			// pagingOn again.
+			if (Count == 1 && stopPending == true) {
+				stopPending = false;
+				pagingOn = false;
 			}
 			if (Count == 6) {
 			}
@@ -49,7 +49,7 @@ public class Image_Indicate : MonoBehaviour {
 	public void HelpScreen_Active(){
 		CharSelection_myown1.ins_char.PlayersOff ();
 		Help_Scree.SetActive (true);
-		check2 = true;
+		pagingOn = true;
 	}
 
 
